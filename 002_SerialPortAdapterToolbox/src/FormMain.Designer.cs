@@ -1,0 +1,9 @@
+namespace Serial_Port_Adapter_Toolbox
+{
+    partial class FormMain
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

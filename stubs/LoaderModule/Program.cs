@@ -1,0 +1,2 @@
+using System;
+namespace Stubs { static class LoaderModule { static void Main() { } } }

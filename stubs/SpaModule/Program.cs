@@ -1,0 +1,2 @@
+using System;
+namespace Stubs { static class SpaModule { static void Main() { } } }
