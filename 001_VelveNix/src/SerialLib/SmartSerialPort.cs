@@ -184,8 +184,9 @@ namespace SerialLib {
 
             DiscardInBuffer();
             DiscardOutBuffer();
-            DiscardNull = false;
+            if (!isMono) DiscardNull = false;
             DtrEnable = true;
+            monoRaiseDataReceived();
         }
 
         /// <summary>
@@ -205,7 +206,33 @@ namespace SerialLib {
 
             DiscardInBuffer();
             DiscardOutBuffer();
-            DiscardNull = false;
+            if (!isMono) DiscardNull = false;
+            monoRaiseDataReceived();
+        }
+
+        /// <summary>
+        /// Mono's SerialPort throws on DiscardNull (false is its default anyway) and never raises
+        /// DataReceived. There a thread started at each Open raises it, through Mono's internal
+        /// OnDataReceived, while the port is open and has bytes waiting; a later Open ends it.
+        /// </summary>
+        private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
+        private object monoPoller;
+
+        private void monoRaiseDataReceived()
+        {
+            if (!isMono) return;
+            object me = monoPoller = new object();
+            System.Reflection.MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(SerialDataReceivedEventArgs) }, null);
+            object[] args = { Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null) };
+            new Thread(delegate() {
+                while (monoPoller == me && IsOpen) {
+                    try {
+                        if (BytesToRead > 0) raise.Invoke(this, args);
+                    } catch (Exception) {
+                    }
+                    Thread.Sleep(5);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
