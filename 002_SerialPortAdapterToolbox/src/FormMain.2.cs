@@ -14,25 +14,8 @@ namespace Serial_Port_Adapter_Toolbox
 		private Label[] labelIoPin = new Label[16];
 
 		private bool userDefinedEnabled = true;
-		// Up to 7 remote peers, to serve as gateway endpoints.
-		// Keep track of connect scheme and name for each peer to allow updating.
-		// BD_ADDR is stored MSO to LSO as "ABCDEF123456"; name is Utf8.
-		private struct RemotePeer {
-			public string bdAddress;
-			public string connectScheme;
-			public string updateOnIncoming;
-			public string name;
-		};
-
-		// Keep track of 6 I2C events, for write and/or read during I/O testing.
-		private struct I2cEvent {
-			public byte[] evt;
-			public int evtLen;
-		};
 
 		byte[] buf = new byte[512];
-		private delegate void OnReadCompleteDelegate(IAsyncResult m_asynResult);
-		private delegate void OnSerialErrorDelegate(Spa.SerialError errorType, string errorText);
 
 		public FormMain()
 		{

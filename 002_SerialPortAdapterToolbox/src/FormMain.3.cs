@@ -419,8 +419,12 @@ namespace Serial_Port_Adapter_Toolbox
         {
             Control.ControlCollection cc = ctrl.Controls;
 
-            foreach (Control ctrl1 in cc)
+            // A copy is walked: under Mono the error provider adds its icons to the parent as
+            // controls (of a type nested in ErrorProvider), which are skipped.
+            foreach (Control ctrl1 in new System.Collections.ArrayList(cc))
             {
+                if (ctrl1.GetType().DeclaringType == typeof(ErrorProvider))
+                    continue;
                 // The child controls are cleared first, recursively, so error icons on controls
                 // nested in group boxes and tab pages are removed too.
                 ClearErrors(ctrl1);

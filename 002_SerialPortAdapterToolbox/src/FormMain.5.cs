@@ -651,6 +651,7 @@ namespace Serial_Port_Adapter_Toolbox
          checkBoxClientConnectToName.Checked    = false;
          checkBoxClientConnectToServiceName.Checked = false;
          checkBoxClientConnectToNamePermanent.Checked = false;
+         checkBoxClientSelectPeerOnName.Checked = false;
          checkBoxClientEasyConnect.Checked      = false;
          checkBoxUpdateIncoming.Checked         = false;
          textBoxClientBdAddr.Text               = null;

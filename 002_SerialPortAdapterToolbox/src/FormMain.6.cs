@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.IO;
 using System.Threading;
-using Intel_SPA_Tools;
 
 namespace Serial_Port_Adapter_Toolbox
 {

@@ -464,6 +464,7 @@ namespace Serial_Port_Adapter_Toolbox
 
             this.radioButtonWlanDhcpDisable.Checked = false;
             this.radioButtonWlanDhcpClient.Checked = false;
+            this.radioButtonWlanDhcpServer.Checked = false;
 
             foreach (Control c in this.tabPageWlanNetwork.Controls)
             {

@@ -56,6 +56,17 @@ namespace Serial_Port_Adapter_Toolbox
             MAX
         }
 
+        //I2C events, in the order of comboBoxI2cEvent's items
+        enum I2cEvents
+        {
+            Tx,
+            Rx,
+            Connect,
+            Timer,
+            Disconnect,
+            Io
+        }
+
         private void WriteI2c(System.IO.Stream stream)
         {
             string resp = null;

@@ -93,6 +93,8 @@ namespace Serial_Port_Adapter_Toolbox
 		/// </summary>
 		byte[]								bufUtf8;
 		int									nBytesBufUtf8;
+		// Decimal code of the backspace character (SetCtrlChars)
+		string								bS;
 		private System.Windows.Forms.TabControl tabControlCmd;
 		private System.Windows.Forms.TabPage tabPageBasicSettings;
 		private System.Windows.Forms.TabPage tabPageSecurity;
