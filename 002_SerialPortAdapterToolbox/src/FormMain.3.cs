@@ -766,6 +766,10 @@ namespace Serial_Port_Adapter_Toolbox
                 tabControlCmd.Controls.Remove(tabPageProduction);
                 productSelection.ShowDialog(this);
                 EnableProduct(productSelection.Selected);
+                // Under Mono the page left selected after the first page was removed (WLAN) stays
+                // hidden until it is selected again.
+                tabControlCmd.SelectedIndex = -1;
+                tabControlCmd.SelectedIndex = 0;
                 settings.SelectProduct(productSelection.Selected);
                 if (productSelection.Selected == ProductSelection.Product.WLAN_SPA)
                 {

@@ -42,6 +42,16 @@ namespace Tests.Toolbox
             answers[typeof(T)] = f => answer((T)f);
         }
 
+        /// <summary>Answers every Open/Save file dialog (Mono's CommonDialog form) with fileName.</summary>
+        public void OnFileDialog(string fileName)
+        {
+            answers[typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic)] = f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
         /// <summary>Builds and shows FormMain; the product dialog is answered with product
         /// (null: the product it offers).</summary>
         public FormMain Start(ProductSelection.Product? product)
