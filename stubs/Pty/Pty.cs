@@ -59,7 +59,8 @@ namespace Stubs
                 string link = "/dev/ttyS" + n;
                 byte[] target = new byte[256];
                 long length = (long)readlink(link, target, (IntPtr)target.Length);
-                if (length > 0 && !File.Exists(System.Text.Encoding.ASCII.GetString(target, 0, (int)length)))
+                string linked = length > 0 ? System.Text.Encoding.ASCII.GetString(target, 0, (int)length) : null;
+                if (linked != null && (linked == SlaveName || !File.Exists(linked)))
                     unlink(link); // left by a stand-in that did not end cleanly
                 if (symlink(SlaveName, link) == 0)
                     LinkName = link;
