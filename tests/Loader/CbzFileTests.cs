@@ -80,6 +80,37 @@ namespace Tests.Loader
         }
 
         [Fact]
+        public void CreateKeepsInputsInWorkingDirectoryAndLeavesNoCopiesBehind()
+        {
+            byte[][] images;
+            string dir = Path.GetDirectoryName(CreatePackage("1", out images));
+            string input = Path.Combine(dir, "in"), work = Path.Combine(dir, "work");
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                // Inputs in the working directory, by bare name and by full path: nothing is copied or deleted.
+                Environment.CurrentDirectory = input;
+                Assert.True(CbzFile.CreateCBZFile(Path.Combine(dir, "bare.cbz"), "boot.bin", "app.bin", "bgw.bin", "1"));
+                Assert.True(CbzFile.CreateCBZFile(Path.Combine(dir, "full.cbz"), Path.Combine(input, "boot.bin"), "app.bin", "bgw.bin", "1"));
+                Assert.Equal(3, Directory.GetFiles(input).Length);
+                CbzFile f = new CbzFile(Path.Combine(dir, "full.cbz"));
+                f.Read();
+                Assert.Equal(images[0], Bytes(f.Bootloader));
+
+                // A save that fails leaves no copies, so the next create works.
+                Environment.CurrentDirectory = work;
+                string b = Path.Combine(input, "boot.bin"), a = Path.Combine(input, "app.bin"), g = Path.Combine(input, "bgw.bin");
+                Assert.ThrowsAny<Exception>(() => CbzFile.CreateCBZFile(Path.Combine(dir, "missing", "x.cbz"), b, a, g, "1"));
+                Assert.Empty(Directory.GetFiles(work));
+                Assert.True(CbzFile.CreateCBZFile(Path.Combine(dir, "again.cbz"), b, a, g, "1"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
         public void VerifyAcceptsOnlyAnExistingZipEndingInCbz()
         {
             byte[][] images;

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using QuareTix;
@@ -199,19 +201,152 @@ namespace Tests.Loader
             }
         }
 
-        [Fact]
-        public void NoModuleAnsweringFailsInRedAndReenablesWindow()
+        [DllImport("libc")]
+        private static extern IntPtr readlink(string path, byte[] buf, IntPtr size);
+
+        /// <summary>How many of this process's file descriptors are open on path.</summary>
+        private static int OpenHandles(string path)
+        {
+            byte[] target = new byte[256];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+                System.Text.Encoding.ASCII.GetString(target, 0, Math.Max(0, (int)readlink(fd, target, (IntPtr)target.Length))) == path);
+        }
+
+        [Theory]
+        [InlineData("normal")]
+        [InlineData("rescue")]
+        [InlineData("damaged package")]
+        public void LoadThatCannotFinishFailsInRedReleasesPortAndReenablesWindow(string what)
         {
             byte[][] images;
             string cbz = Package(out images);
+            if (what == "damaged package")
+            {
+                // A byte of the bootloader's data changed: the listing still reads, the image no longer does.
+                byte[] zip = File.ReadAllBytes(cbz);
+                zip[200] ^= 0xFF;
+                File.WriteAllBytes(cbz, zip);
+            }
             using (Pty silent = new Pty())
-            using (MainWindow w = Window(cbz, silent.PortName, false, true, false))
+            using (MainWindow w = Window(cbz, silent.PortName, what == "rescue", true, false))
             {
                 bool filled, erasing;
                 ToolStripStatusLabel status = Load(w, null, out filled, out erasing);
                 Assert.StartsWith("Failed. ", status.Text);
                 Assert.Equal(Color.Red, status.ForeColor);
                 Assert.True(Get<GroupBox>(w, "gb_Mode").Enabled);
+                // Only the stand-in's own handle on the pty is left open.
+                Assert.Equal(1, OpenHandles(silent.SlaveName));
+            }
+        }
+
+        private static int ReadByte(Pty pty)
+        {
+            byte[] b = new byte[1];
+            return pty.Read(b, 5000) == 1 ? b[0] : -1;
+        }
+
+        /// <summary>Reads from the pty until text has come.</summary>
+        private static void Expect(Pty pty, string text)
+        {
+            string got = "";
+            while (!got.Contains(text))
+                got += (char)ReadByte(pty);
+        }
+
+        /// <summary>
+        /// The receiving side of XMODEM: ACKs each block (NAKs the first one once if nakFirst, as after a line
+        /// error) and the end; returns the numbers of the blocks that came.
+        /// </summary>
+        private static List<int> Receive(Pty pty, bool nakFirst)
+        {
+            List<int> blocks = new List<int>();
+            for (int b = ReadByte(pty); b == 1; b = ReadByte(pty))
+            {
+                blocks.Add(ReadByte(pty));
+                for (int i = 0; i < 131; i++)
+                    ReadByte(pty);
+                pty.Write(nakFirst && blocks.Count == 1 ? "\u0015" : "\u0006");
+            }
+            pty.Write("\u0006");
+            return blocks;
+        }
+
+        [Fact]
+        public void XModemSendResendsANakedBlockAndEndsOnABlockBoundaryWithEotAlone()
+        {
+            using (Pty pty = new Pty())
+            using (SmartSerialPort port = new SmartSerialPort(pty.PortName))
+            {
+                port.ReadTimeout = 3000;
+                port.Open();
+                int reported = 0;
+                port.XModemSendEvent += (s, e) => reported += e.sentBytes;
+                List<int> blocks = null;
+                Thread module = new Thread(() => blocks = Receive(pty, true));
+                module.Start();
+
+                Assert.True(port.XModemSend(new MemoryStream(new byte[256])));
+                module.Join();
+                Assert.Equal(new[] { 1, 1, 2 }, blocks);
+                Assert.Equal(256, reported);
+            }
+        }
+
+        [Fact]
+        public void WaitForBytesHoldsWhenMoreBytesCameThanAskedFor()
+        {
+            using (Pty pty = new Pty())
+            using (SmartSerialPort port = new SmartSerialPort(pty.PortName))
+            {
+                port.Open();
+                port.CountDataMode(true);
+                pty.Write("abc");
+                Thread.Sleep(200);
+                pty.Write("def");
+                Assert.True(port.WaitForBytes(4, TimeSpan.FromSeconds(2)));
+            }
+        }
+
+        /// <summary>
+        /// A module that takes the bootloader, then never answers "?", or answers it and asks for the BGW image
+        /// but takes none of it: the load ends failed, with the Stop event.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ModuleFallingSilentAfterBootloaderOrInImageFailsLoad(bool answersBootloader)
+        {
+            using (Pty pty = new Pty())
+            {
+                new Thread(() =>
+                {
+                    Expect(pty, "AT\r");
+                    pty.Write("\r\nOK\r\n");
+                    Expect(pty, "at*amdbl=1\r");
+                    pty.Write("C");
+                    Receive(pty, false);
+                    if (answersBootloader)
+                    {
+                        Expect(pty, "?\r");
+                        pty.Write("OK\r\n");
+                        Expect(pty, "x 80000000\r");
+                        pty.Write("C");
+                    }
+                }) { IsBackground = true }.Start();
+                FirmwareLoader fl = new FirmwareLoader();
+                fl.serialSettings = new SerialSettings(pty.PortName);
+                fl.MaximizeLoadSpeed = false;
+                FirmwareDownloadStatusEventArgs last = null;
+                bool stopped = false;
+                fl.FirmwareDownloadStatus += (s, e) => last = e;
+                fl.FirmwareDownloadStop += delegate { stopped = true; };
+                Thread load = new Thread(() => fl.LoadFirmware(new MemoryStream(new byte[300]), null, new MemoryStream(new byte[300]), null)) { IsBackground = true };
+                load.Start();
+
+                Assert.True(load.Join(60000));
+                Assert.True(stopped);
+                Assert.Equal(StatusMode.FAILED, last.smode);
             }
         }
 

@@ -265,7 +265,8 @@ namespace Tests.Loader
                 Assert.Equal(Resource("UnregisterFileEnding"), item.Text);
                 Assert.True(item.Checked);
                 string type = (string)Registry.ClassesRoot.OpenSubKey(".cbz").GetValue("");
-                Assert.Equal(Application.ExecutablePath + " %1",
+                // Quoted, so the shell keeps a path with spaces whole.
+                Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"",
                     Registry.ClassesRoot.OpenSubKey(type + "\\shell\\open\\command").GetValue(""));
 
                 item.PerformClick();

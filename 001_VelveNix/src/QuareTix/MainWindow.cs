@@ -111,8 +111,9 @@ namespace QuareTix
             cbzExt.ProperName = "cbz file";
 
 
-            // The shell replaces %1 with the path of the file being opened.
-            cbzExt.AddCommand("open", Application.ExecutablePath + " %1");
+            // The shell replaces %1 with the path of the file being opened; both paths are quoted, since
+            // either may hold spaces.
+            cbzExt.AddCommand("open", "\"" + Application.ExecutablePath + "\" \"%1\"");
             updateFileExtMenuItem();
 
             
@@ -158,7 +159,7 @@ namespace QuareTix
         {
             gb_Mode.Enabled = true;
             gb_SerialSettings.Enabled = true;
-            tsmi_advancedComPortSettings.Enabled = true;
+            tsmi_advancedComPortSettings.Enabled = !rb_RescueMode.Checked;
             bt_load.Enabled = true;
         }
         private void txt_fileName_TextChanged(object sender, EventArgs e)
@@ -385,7 +386,7 @@ namespace QuareTix
             gb_FileSelect.Enabled = true;
             gb_Mode.Enabled = true;
             gb_SerialSettings.Enabled = true;
-            tsmi_advancedComPortSettings.Enabled = true;
+            tsmi_advancedComPortSettings.Enabled = !rb_RescueMode.Checked;
             bt_load.Enabled = true;
             tsmi_maximizeLoadBaudRate.Enabled = true;
             tsmi_eraseFlashMemory.Enabled = true;

@@ -407,7 +407,8 @@ namespace SerialLib {
 
             while (!wasSuccessfull && DateTime.Now < (end + new TimeSpan(0, 0, 0, 0, 100))) {
                 lock (lockobj) {
-                    if (readBytes == numOfBytes) {
+                    // Bytes come in chunks, so the count may pass the number asked for.
+                    if (readBytes >= numOfBytes) {
                         wasSuccessfull = true;
                         readBytes = 0;
                     } else {
@@ -419,7 +420,9 @@ namespace SerialLib {
                 }
             }
 
-            readBytes = 0;
+            lock (lockobj) {
+                readBytes = 0;
+            }
             return wasSuccessfull;
         }
 
@@ -508,10 +511,11 @@ namespace SerialLib {
                 buffer[131] = (byte)((fcs >> 8) & 0xFF);
                 buffer[132] = (byte)(fcs & 0xFF);
 
-                // write data block
+                // write data block; once the input has ended on a block boundary, only the EOT
+                // below is sent
                 try
                 {
-                    Write(buffer, 0, buffer.Length);
+                    if (read > 0) Write(buffer, 0, buffer.Length);
                 }
                 catch (Exception)
                 {
@@ -522,9 +526,14 @@ namespace SerialLib {
                 // read modem answer
                 try
                 {
-                    byte answer = (byte)ReadByte();
+                    byte answer = read > 0 ? (byte)ReadByte() : (byte)XMODEM_ACK;
 
-                    while (answer == 'C') answer = (byte)ReadByte();
+                    // A NAK (a line error) asks for the same block again.
+                    while (answer == 'C' || answer == XMODEM_NAK)
+                    {
+                        if (answer == XMODEM_NAK) Write(buffer, 0, buffer.Length);
+                        answer = (byte)ReadByte();
+                    }
 
                     // if everything is ok read next block 
                     if (answer == XMODEM_ACK)
@@ -558,9 +567,6 @@ namespace SerialLib {
                     break;
                 }
             } while (read == 128);
-
-            // Reports the last block again, so listeners see its size twice on the success path.
-            OnXModemSend(new XModemSendEventArgs(read));
 
             stream.Close();
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using ionic.utils.zip;
@@ -326,51 +327,59 @@ namespace VelveNix
 				return false;
 			}
 
+			// The copies and the listing made in the working directory; only these are deleted
+			// again, whether the archive is saved or not.
+			List<string> made = new List<string>();
 			using (ZipFile zip = new ZipFile(filename))
+			try
 			{
 				string bootloaderFileNameWithoutPaths;
-				// A bare name has an empty directory part and is already in the working directory;
-				// otherwise the file is copied there so the archive entry carries no path.
+				// A file already in the working directory is added as it is; otherwise it is copied
+				// there so the archive entry carries no path.
 				// File.Copy throws if a file with that name already exists there.
-				if (Path.GetDirectoryName(bootloaderFile) != string.Empty)
+				if (!InWorkingDirectory(bootloaderFile))
 				{
 					bootloaderFileNameWithoutPaths = 
 						Path.GetFileName(bootloaderFile);
 					File.Copy(bootloaderFile, bootloaderFileNameWithoutPaths);
+					made.Add(bootloaderFileNameWithoutPaths);
 				}
 				else
 				{
-					bootloaderFileNameWithoutPaths = bootloaderFile;
+					bootloaderFileNameWithoutPaths = Path.GetFileName(bootloaderFile);
 				}
 
 				string applicationBinFileWithoutPaths;
-				if (Path.GetDirectoryName(applicationBinFile) != string.Empty)
+				if (!InWorkingDirectory(applicationBinFile))
 				{
 					applicationBinFileWithoutPaths =
 						Path.GetFileName(applicationBinFile);
 					File.Copy(applicationBinFile, applicationBinFileWithoutPaths);
+					made.Add(applicationBinFileWithoutPaths);
 				}
 				else
 				{
-					applicationBinFileWithoutPaths = applicationBinFile;
+					applicationBinFileWithoutPaths = Path.GetFileName(applicationBinFile);
 				}
 
 				string firmwareFileNameWithoutPaths;
-				if (Path.GetDirectoryName(firmwareFile) != string.Empty)
+				if (!InWorkingDirectory(firmwareFile))
 				{
 					firmwareFileNameWithoutPaths =
 						Path.GetFileName(firmwareFile);
 					File.Copy(firmwareFile, firmwareFileNameWithoutPaths);
+					made.Add(firmwareFileNameWithoutPaths);
 				}
 				else
 				{
-					firmwareFileNameWithoutPaths = firmwareFile;
+					firmwareFileNameWithoutPaths = Path.GetFileName(firmwareFile);
 				}
 
-				// The listing is written into the working directory, replacing any files.txt
-				// already there.
-				using (StreamWriter sw = File.CreateText(FilesFile))
+				// The listing is written into the working directory; like File.Copy, this throws
+				// if a files.txt is already there.
+				using (StreamWriter sw = new StreamWriter(new FileStream(FilesFile, FileMode.CreateNew)))
 				{
+					made.Add(FilesFile);
 					// Tags are written with a single colon followed directly by the name, which is
 					// the form the read expressions expect.
 					sw.WriteLine(BootloaderTag + bootloaderFileNameWithoutPaths);
@@ -388,16 +397,22 @@ namespace VelveNix
 				zip.AddFile(FilesFile);
 
 				zip.Save();
-
-				// This also deletes a bare-named input, since no copy was made for it and the
-				// original itself was added.
-				File.Delete(bootloaderFileNameWithoutPaths);
-				File.Delete(applicationBinFileWithoutPaths);
-				File.Delete(firmwareFileNameWithoutPaths);
-				File.Delete(FilesFile);
+			}
+			finally
+			{
+				foreach (string file in made)
+					File.Delete(file);
 			}
 
 			return true;
+		}
+
+		/// <summary>
+		/// True if the file lies in the working directory, given by a bare name or a path there.
+		/// </summary>
+		private static bool InWorkingDirectory(string file)
+		{
+			return Path.GetFullPath(file) == Path.GetFullPath(Path.GetFileName(file));
 		}
 	}
 }

@@ -29,6 +29,7 @@ namespace VelveNix
         public bool EraseFlashMemory;
         public bool DumpSPIFlash;
         private SmartSerialPort ssp;
+        private Lpc21Isp isp;
         public SerialSettings serialSettings;
         private LoadingMode loadMode;
 
@@ -204,7 +205,7 @@ namespace VelveNix
 
         /// <summary>
         /// The object parameter is ignored; it lets this method serve as a thread-pool callback.
-        /// Exceptions are swallowed, so results arrive only through events.
+        /// An exception ends the load as failed, so results arrive only through events.
         /// </summary>
         public void LoadFirmware(object stateinfo)
         {
@@ -213,8 +214,10 @@ namespace VelveNix
                 if(this.cbzFileName != null)
                     this.LoadFirmware(true);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.FAILED, "Failed. " + ex.Message));
+                this.ExitFirmwareLoading();
             }
         }
 
@@ -225,9 +228,10 @@ namespace VelveNix
                 if (this.cbzFileName != null)
                     this.LoadFirmware(true);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.FAILED, "Failed. " + ex.Message));
+                this.ExitFirmwareLoading();
             }
         }
 
@@ -321,7 +325,7 @@ namespace VelveNix
                 // The port is closed first because Lpc21Isp is handed the same port, and a Windows
                 // serial port takes one open handle at a time.
                 this.ssp.Close();
-                Lpc21Isp isp = new Lpc21Isp(this.serialSettings.comport);
+                isp = new Lpc21Isp(this.serialSettings.comport);
                 isp.Synchronizing += new EventHandler(this.LpcSynchronizingEventHandler);
                 isp.Sending += new Lpc21Isp.SendingEventHandler(this.LpcSendingHandler);
                 this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.INFO, this.ssp.PortName + " Synchronizing... Put the module in rescue mode!"));
@@ -393,12 +397,19 @@ namespace VelveNix
             this.serialSettings.handshake = Handshake.None;
             this.ssp.Open(this.serialSettings);
             this.ssp.TextMode(true);
-            // Sends "?" once a second until OK arrives; the loop has no other exit.
+            // Sends "?" once a second until OK arrives, for up to ten seconds.
+            int tries = 10;
             do
             {
                 this.ssp.Write("?\r");
             }
-            while (!this.ssp.WaitForString("OK", new TimeSpan(0, 0, 1), false));
+            while (!this.ssp.WaitForString("OK", new TimeSpan(0, 0, 1), false) && --tries > 0);
+            if (tries == 0)
+            {
+                this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.FAILED, "Failed. Restart module and try again."));
+                this.ExitFirmwareLoading();
+                return;
+            }
             if (this.EraseFlashMemory)
             {
                 this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.INFO, "Erasing flash memory..."));
@@ -451,7 +462,12 @@ namespace VelveNix
                     return;
                 }
                 this.ssp.TextMode(false);
-                this.ssp.XModemSend(bs_bgwFirmware);
+                if (!this.ssp.XModemSend(bs_bgwFirmware))
+                {
+                    this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.FAILED, "Failed. Restart module and try again."));
+                    this.ExitFirmwareLoading();
+                    return;
+                }
                 Thread.Sleep(0x3e8);
             }
             if (bs_application != null)
@@ -465,7 +481,12 @@ namespace VelveNix
                     return;
                 }
                 this.ssp.TextMode(false);
-                this.ssp.XModemSend(bs_application);
+                if (!this.ssp.XModemSend(bs_application))
+                {
+                    this.OnFirmwareDownloadStatus(new FirmwareDownloadStatusEventArgs(StatusMode.FAILED, "Failed. Restart module and try again."));
+                    this.ExitFirmwareLoading();
+                    return;
+                }
                 Thread.Sleep(0x3e8);
             }
             this.ssp.TextMode(true);
@@ -530,13 +551,15 @@ namespace VelveNix
         }
 
         /// <summary>
-        /// Close errors are ignored so the Stop event is always raised on these exit paths.
+        /// Closes the port and, in rescue mode, the ISP's port. Close errors are ignored so the Stop
+        /// event is always raised on these exit paths.
         /// </summary>
         private void ExitFirmwareLoading()
         {
             try
             {
                 this.ssp.Close();
+                if (this.isp != null) this.isp.Close();
             }
             catch (Exception)
             {
