@@ -345,6 +345,10 @@ namespace Serial_Port_Adapter_Toolbox
                     {
                         // serial may still be null if the failure came before the stream was
                         // assigned. The empty catch absorbs that NullReferenceException.
+                        if (serialType == SerialTypes.TCP)
+                        {
+                            serialTcp.Close();
+                        }
                         serial.Close();
                         serial = null;
                     }
@@ -1069,7 +1073,7 @@ namespace Serial_Port_Adapter_Toolbox
                 try
                 {
                     inFile = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read);
-                    infileRd = new StreamReader(inFile, Encoding.ASCII);
+                    infileRd = new StreamReader(inFile, Encoding.UTF8);
                     string str = null;
                     string str1 = null;
                     string errorStr = "";

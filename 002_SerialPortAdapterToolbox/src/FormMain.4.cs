@@ -51,10 +51,11 @@ namespace Serial_Port_Adapter_Toolbox {
 								nBytesBufUtf8++;
 							}
 
-							// A gathered sequence is tried once it holds two or more bytes. On
+							// A gathered sequence is tried once it holds as many bytes as its
+							// first byte announces (two, three from 0xE0, four from 0xF0). On
 							// success it is shown and cleared. If the buffer fills without
 							// producing text, it is dropped so the index cannot run past bufUtf8.
-							if (nBytesBufUtf8 > 1) {
+							if (nBytesBufUtf8 >= (bufUtf8[0] >= 0xF0 ? 4 : bufUtf8[0] >= 0xE0 ? 3 : 2)) {
 								buffer = System.Text.Encoding.UTF8.GetString(bufUtf8, 0, nBytesBufUtf8);
 								if ((buffer != null) && (buffer != "")) {
 									textBoxConsole.AppendText(buffer);
@@ -159,6 +160,7 @@ namespace Serial_Port_Adapter_Toolbox {
 		/// </summary>
 		private void consoleDeactivate() {
 			consoleActive = false;
+			Thread.MemoryBarrier();
 
 			while (consoleReading) {
 				Thread.Sleep(SERIAL_READ_TIMEOUT);
@@ -229,8 +231,8 @@ namespace Serial_Port_Adapter_Toolbox {
 			IDataObject iData = Clipboard.GetDataObject();
 
 			// Determines whether the data is in a format you can use.
-			if (iData.GetDataPresent(DataFormats.Text)) {
-				strConf = iData.GetData(DataFormats.Text).ToString();
+			if (iData.GetDataPresent(DataFormats.UnicodeText)) {
+				strConf = iData.GetData(DataFormats.UnicodeText).ToString();
 				if (strConf.Length>0 && serial != null) {
 					try {
 						spa.Write(serial, strConf);
@@ -263,8 +265,11 @@ namespace Serial_Port_Adapter_Toolbox {
 
 			try {
 				while (!formClosing) {
+					// consoleReading is set before consoleActive is looked at, so either
+					// consoleDeactivate sees it and waits, or this loop sees the console inactive.
+					consoleReading = true;
+					Thread.MemoryBarrier();
 					if (consoleActive && serial != null) {
-						consoleReading = true;
 						try {
 							nBytes = serial.Read(buf, 0, buf.Length);
 						}

@@ -491,6 +491,8 @@ namespace Serial_Port_Adapter_Toolbox
                      checkBoxClientConnectToName.Checked = false;
                      checkBoxClientConnectToNamePermanent.Checked = false;
                      checkBoxClientEasyConnect.Checked = false;
+                     checkBoxClientSelectPeerOnName.Checked = false;
+                     checkBoxClientConnectToServiceName.Checked = false;
                      checkBoxUpdateIncoming.Checked      = false;
                      textBoxClientBdAddr.Text            = null;
                      textBoxClientName.Text              = null;

@@ -151,6 +151,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 // write regulatory domain AT*AMRD
                 string regDomain = null;
+                status = true;
                 if ((comboBoxWlanRegDomain.Text != null) && (comboBoxWlanRegDomain.Text.Trim() != ""))
                 {
                     // Typed text that matches no list entry is sent verbatim. A selected entry is
@@ -237,8 +238,9 @@ namespace Serial_Port_Adapter_Toolbox
                     // Fields are parsed by extending the search prefix with each value already
                     // read. For example, "\r\n*AMDS:2,1\r\nOK\r\n" gives "2", then the prefix
                     // "\r\n*AMDS:2," gives "1".
-                    hciDtrMode = GetSubstring(response, commandString, ",").Trim();
+                    hciDtrMode = GetSubstring(response, commandString, ",");
                     commandString += hciDtrMode + ",";
+                    hciDtrMode = hciDtrMode.Trim();
 
                     RS232DsrMask = GetSubstring(response, commandString, "\r\nOK\r\n").Trim();
 
@@ -697,15 +699,18 @@ namespace Serial_Port_Adapter_Toolbox
                         throw new Exception("Could not set stable clock");
                     }
 
-                    // re-open and re-configure the port
-                    serialPort.Close();
-                    System.Threading.Thread.Sleep(SERIAL_READ_TIMEOUT);
-                    serialPort.Open();
-                    serialPort.DtrEnable = true;
-                    serial = serialPort.BaseStream;
-                    serial.ReadTimeout = SERIAL_READ_TIMEOUT;
-                    serial.WriteTimeout = SERIAL_WRITE_TIMEOUT;
-                    System.Threading.Thread.Sleep(SERIAL_READ_TIMEOUT);
+                    // re-open and re-configure the port (a COM port, as above)
+                    if (serialType == SerialTypes.COM)
+                    {
+                        serialPort.Close();
+                        System.Threading.Thread.Sleep(SERIAL_READ_TIMEOUT);
+                        serialPort.Open();
+                        serialPort.DtrEnable = true;
+                        serial = serialPort.BaseStream;
+                        serial.ReadTimeout = SERIAL_READ_TIMEOUT;
+                        serial.WriteTimeout = SERIAL_WRITE_TIMEOUT;
+                        System.Threading.Thread.Sleep(SERIAL_READ_TIMEOUT);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -808,6 +813,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 // write Encryption Method AT*AGEM
                 string encryptionMode = null;
+                status = true;
                 if ((comboBoxWlanEncryption.Text != null) && (comboBoxWlanEncryption.Text.Trim() != ""))
                 {
                     if (comboBoxWlanEncryption.SelectedIndex < 0)
@@ -843,6 +849,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 // write Active Key AT*AGAFP
                 string activeKey = null;
+                status = true;
                 if ((comboBoxWlanActiveKey.Text != null) && (comboBoxWlanActiveKey.Text.Trim() != ""))
                 {
                     if (comboBoxWlanActiveKey.SelectedIndex < 0)
@@ -935,6 +942,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 // write Channel AT*AGCH
                 string channel = null;
+                status = true;
                 if ((comboBoxWlanChannel.Text != null) && (comboBoxWlanChannel.Text.Trim() != ""))
                 {
                     if (comboBoxWlanChannel.SelectedIndex < 0)
@@ -958,6 +966,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
                 // write Operational Mode AT*AGOM
                 string opMode = null;
+                status = true;
 				if ((comboBoxWlanOperationalMode.Text != null) && (comboBoxWlanOperationalMode.Text.Trim() != ""))
                 {
                     if (comboBoxWlanOperationalMode.SelectedIndex < 0)
@@ -983,6 +992,7 @@ namespace Serial_Port_Adapter_Toolbox
                 string dataRate =null;
                 // Link adaptation is sent as 0 unless the box is checked.
                 int linkAdaptation = 0;
+                status = true;
                 if ((comboBoxWlanDataRate.Text != null) && (comboBoxWlanDataRate.Text.Trim() != ""))
                 {
                     if (comboBoxWlanDataRate.SelectedIndex < 0)
@@ -1149,8 +1159,9 @@ namespace Serial_Port_Adapter_Toolbox
 
                     // For example, "\r\n*AGRTE:11,1\r\nOK\r\n" gives rate "11", then the prefix
                     // "\r\n*AGRTE:11," gives link adaptation "1".
-                    string dataRate = GetSubstring(response, commandString, ",").Trim();
+                    string dataRate = GetSubstring(response, commandString, ",");
                     commandString += dataRate + ",";
+                    dataRate = dataRate.Trim();
 
                     string linkAdaptation = GetSubstring(response, commandString, "\r\nOK\r\n").Trim();
 

@@ -207,12 +207,12 @@ namespace Serial_Port_Adapter_Toolbox
 				// Update ssid
 				this.textBoxWlanSsid.Text = auxSSID;
 
-				// Update chanel
-				this.comboBoxWlanChannel.SelectedIndex=0;
-
 				// Update operational mode
+				this.comboBoxWlanOperationalMode.SelectedIndex=0;
+
+				// Update chanel
 				int val = Int32.Parse(auxChannel)-1;
-				this.comboBoxWlanOperationalMode.SelectedIndex = val;
+				this.comboBoxWlanChannel.SelectedIndex = val;
 
 
 				// Update Authentication and encryption family
@@ -342,6 +342,7 @@ namespace Serial_Port_Adapter_Toolbox
                 }
 
                 // Set DNS Servers if necessary
+                success = true;
                 if (this.textBoxWlanPrimaryDns.Text != null && this.textBoxWlanPrimaryDns.Text.Trim() != "" && this.textBoxWlanSecondaryDns.Text != null && this.textBoxWlanSecondaryDns.Text.Trim() != "")
                 {
                     cmd = string.Format("AT*ANDNS={0},{1},1\r",

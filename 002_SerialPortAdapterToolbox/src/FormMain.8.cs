@@ -162,7 +162,7 @@ namespace Serial_Port_Adapter_Toolbox
             }
 
             String hexStr = textBoxI2cEvent.Text;
-            if ((i2cSelectedEvent >= 0) && (i2cSelectedEvent < i2cEvent.Length) && (hexStr.Length > 1))
+            if ((i2cSelectedEvent >= 0) && (i2cSelectedEvent < i2cEvent.Length) && (hexStr.Length > 0))
             {
                 string byteStr = null;
                 // An odd digit count cannot form whole bytes, so it is rejected and no events are
@@ -327,15 +327,15 @@ namespace Serial_Port_Adapter_Toolbox
 
                 if (result == true)
                 {
-                    substr = GetSubstring(resp, CMD, ",").Trim();
-                    i2cSpeed = substr;
+                    substr = GetSubstring(resp, CMD, ",");
+                    i2cSpeed = substr.Trim();
                     // The search prefix grows by each field read plus its comma, so the next
                     // lookup starts past the fields already taken. The last field runs up to the
                     // closing OK line.
                     CMD = CMD + substr + ",";
 
-                    substr = GetSubstring(resp, CMD, ",").Trim();
-                    i2cEventTimer = substr;
+                    substr = GetSubstring(resp, CMD, ",");
+                    i2cEventTimer = substr.Trim();
                     CMD = CMD + substr + ",";
 
                     substr = GetSubstring(resp, CMD, "\r\nOK\r\n").Trim();

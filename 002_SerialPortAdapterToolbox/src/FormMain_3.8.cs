@@ -154,8 +154,13 @@ namespace Serial_Port_Adapter_Toolbox
                             catch { }
                             break;
                     }
-                    // Save this value in case we need to alter the serial port
-                    baudRate = Int32.Parse(comboBoxSerialBaudRate.Text);
+                    // Save this value in case we need to alter the serial port; text that is no
+                    // number keeps the default.
+                    try
+                    {
+                        baudRate = Int32.Parse(comboBoxSerialBaudRate.Text);
+                    }
+                    catch { }
                 }
 
                 if ((comboBoxSerialDataBits.Text != null) && (comboBoxSerialDataBits.Text != ""))
@@ -167,8 +172,13 @@ namespace Serial_Port_Adapter_Toolbox
                         case "6": dataBitsCode = 3; break;
                         case "5": dataBitsCode = 4; break;
                     }
-                    // Save this value in case we need to alter the serial port
-                    dataBits = Int32.Parse(comboBoxSerialDataBits.Text);
+                    // Save this value in case we need to alter the serial port; text that is no
+                    // number keeps the default.
+                    try
+                    {
+                        dataBits = Int32.Parse(comboBoxSerialDataBits.Text);
+                    }
+                    catch { }
                 }
 
                 if ((comboBoxSerialParity.Text != null) && (comboBoxSerialParity.Text != ""))
@@ -669,6 +679,7 @@ namespace Serial_Port_Adapter_Toolbox
                         checkBoxFeatureMaskLed.Checked = false;
                         checkBoxFeatureMaskConnection.Checked = false;
                         checkBoxFeatureMaskDiscovery.Checked = false;
+                        checkBoxFeatureMaskBuffer.Checked = false;
                         this.errorProvider.SetError(checkBoxFeatureMaskLed, "Could not set Feature Bit Mask");
                     }
                 }
@@ -745,8 +756,9 @@ namespace Serial_Port_Adapter_Toolbox
                         // Parse output
                         // *AMLP: 1,9\r\nOK\r\n
                         string remainder = "\r\n*AMLP:";
-                        string strLinkPolicy = GetSubstring(readOutput, remainder, ",").Trim();
+                        string strLinkPolicy = GetSubstring(readOutput, remainder, ",");
                         remainder += strLinkPolicy + ",";
+                        strLinkPolicy = strLinkPolicy.Trim();
                         string strLinkParam = GetSubstring(readOutput, remainder, "\r\nOK\r\n").Trim();
 
                         // If the SelectedIndexChanged handler below is wired to the policy box,

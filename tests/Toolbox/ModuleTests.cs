@@ -127,6 +127,14 @@ namespace Tests.Toolbox
                 Assert.Equal(reply, console.Text);
                 Assert.Equal(new[] { "AT*AGLN?" }, Since(module, count));
 
+                // Characters of two, three and four UTF-8 bytes, echoed a byte at a time.
+                menu("Clear").PerformClick();
+                Clipboard.SetText("é€😀");
+                menu("Paste").PerformClick();
+                type("\r");
+                Assert.True(tb.Pump(() => console.Text.EndsWith("ERROR\r\n")), console.Text);
+                Assert.Equal("é€😀\r\r\nERROR\r\n", console.Text);
+
                 type("at*addm\r");
                 Assert.Equal(new[] { "Warning: Data Mode Command causes Toolbox to leave AT mode" }, tb.Messages);
                 Assert.Equal("AT Mode", tb.Get<Button>("buttonAtMode").Text);
@@ -172,6 +180,12 @@ namespace Tests.Toolbox
                     Assert.Equal(new[] { "AT*NOSUCH=1", "AT*NOSUCH=1", "AT*AGCM=1,1", "AT*AGDM=x,1", "AT*AGDM=x,1" },
                         Since(module, count));
                     Assert.Equal("1", module["AGCM"]);
+
+                    // A name that is not ASCII comes back as written.
+                    File.WriteAllLines(load, new[] { "AT*AGLN=\"Bänk €\",1" });
+                    tb.Get<MenuItem>("menuItemLoadCfg").PerformClick();
+                    tb.Call("buttonReadBasicSettings_Click", null, EventArgs.Empty);
+                    Assert.Equal("Bänk €", tb.Get<TextBox>("textBoxBluetoothName").Text);
                 }
             }
             finally

@@ -198,6 +198,65 @@ namespace Tests.Toolbox
             }
         }
 
+        /// <summary>Fills the page's fields as in fill ("control=text") and clicks its button.</summary>
+        static void FillAndClick(ToolboxDriver tb, string tab, string spec, string button)
+        {
+            foreach (var f in spec.Split('|').Select(f => f.Split(new[] { '=' }, 2)))
+                Set(ToolboxDriver.Find(tb.Form, f[0]), f[1]);
+            Click(tb, tb.Get<TabPage>("tabPage" + tab), button);
+        }
+
+        [Fact]
+        public void WlanWrite_AValueTypedAfterARefusedOne_IsStillSent_AndASpacedReplyIsRead()
+        {
+            using (var module = new SpaModule())
+            using (var tb = Open(module, Product.WLAN_SPA))
+            {
+                // Each refused value ("x" for a number, a quote inside a name) comes just before a
+                // typed value that is in no list.
+                FillAndClick(tb, "Misc", "textBoxWdInactivityTimeout=x|comboBoxWlanRegDomain=5", "Write");
+                FillAndClick(tb, "WlanLink", "comboBoxWlanAuthentication=x|comboBoxWlanEncryption=3|textBoxWlanUserName=a\"b|comboBoxWlanActiveKey= 3"
+                    + "|textBoxWlanSsid=T\"N|comboBoxWlanChannel=36|comboBoxWlanOperationalMode=x|comboBoxWlanDataRate=5", "Write");
+                Assert.Equal(new[] { "5", "3", "3", "36", "5,0" }, new[] { "AMRD", "AGEM", "AGAFP", "AGCH", "AGRTE" }.Select(k => module[k]));
+                var errorProvider = tb.Get<ErrorProvider>("errorProvider");
+                Assert.Equal(new[] { "", "", "", "", "" }, new[] { "comboBoxWlanRegDomain", "comboBoxWlanEncryption", "comboBoxWlanActiveKey",
+                    "comboBoxWlanChannel", "checkBoxWlanLinkAdaptation" }.Select(c => errorProvider.GetError(ToolboxDriver.Find(tb.Form, c))));
+
+                module["AGRTE"] = " 11,1"; // a space after the colon
+                Click(tb, tb.Get<TabPage>("tabPageWlanLink"), "Read");
+                Assert.Equal("11", tb.Get<ComboBox>("comboBoxWlanDataRate").Text);
+                Assert.True(tb.Get<CheckBox>("checkBoxWlanLinkAdaptation").Checked);
+                Assert.Empty(tb.Messages);
+            }
+        }
+
+        [Fact]
+        public void BtOverTcp_ABaudRateThatIsNoNumber_SpacedReplies_AndStableClock_Work()
+        {
+            using (var module = new SpaModule())
+            using (var tb = Open(module, Product.BT_SPA))
+            {
+                FillAndClick(tb, "Serial", "comboBoxSerialBaudRate=fast|comboBoxSerialDataBits=7", "Write");
+                Assert.Equal("0,2,0,0,0", module["AMRS"]);
+                FillAndClick(tb, "Serial", "comboBoxSerialBaudRate=9600|comboBoxSerialDataBits=eight", "Write");
+                Assert.Equal("5,0,0,0,0", module["AMRS"]);
+
+                // Replies with a space after the colon.
+                module["AMLP"] = " 5,1";
+                module["AMDS"] = " 2,1";
+                Click(tb, tb.Get<TabPage>("tabPageOptimization"), "Read");
+                Click(tb, tb.Get<TabPage>("tabPageMisc"), "Read");
+                Assert.Equal("5 - Policy 5|1 - Exit Sniff on Data|True|True", string.Join("|", tb.Get<ComboBox>("comboBoxMiscLinkPolicy").Text,
+                    tb.Get<ComboBox>("comboBoxMiscParameter").Text, tb.Get<RadioButton>("radioButtonMiscDtrConnection").Checked,
+                    tb.Get<RadioButton>("radioButtonMiscDsrDefault").Checked));
+
+                tb.Call("FormMain_KeyDown", tb.Form, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.P));
+                Click(tb, tb.Get<TabPage>("tabPageProduction"), "buttonStableClock");
+                Assert.Equal("AT*APSCT", module.Commands.Last());
+                Assert.Empty(tb.Messages);
+            }
+        }
+
         [Fact]
         public void Bond_PairingEventOnTheSecurityTab_OpensTheDialog_AndSendsItsAnswer()
         {
@@ -253,6 +312,7 @@ namespace Tests.Toolbox
                 peer["AGLN"] = "\"Peer B\"";
                 peer["AGSSID"] = "\"TabNet\"";
                 peer["AGEM"] = "3"; // TKIP: scan security mode 2
+                peer["AGCH"] = "6";
                 hidden["AGDM"] = "1"; // not discoverable: no inquiry finds it; a scan does
                 using (var tb = Open(module, Product.BT_SPA))
                 {
@@ -274,9 +334,10 @@ namespace Tests.Toolbox
                 {
                     ComboBox scan = tb.Get<ComboBox>("comboBoxWlanScan");
                     Click(tb, tb.Get<TabPage>("tabPageWlanLink"), "buttonWlanScan");
-                    Assert.Equal(new[] { "0012F30000B1,1,\"TabNet\",-40,60,2", "0012F30000C1,1,\"\",-50,50,0" }, scan.Items.Cast<string>());
+                    Assert.Equal(new[] { "0012F30000B1,6,\"TabNet\",-40,60,2", "0012F30000C1,1,\"\",-50,50,0" }, scan.Items.Cast<string>());
                     scan.SelectedIndex = 0;
                     Assert.Equal("TabNet", tb.Get<TextBox>("textBoxWlanSsid").Text);
+                    Assert.Equal("6", tb.Get<ComboBox>("comboBoxWlanChannel").Text);
                     Assert.Equal("2 - WPA/WPA2 PSK", tb.Get<ComboBox>("comboBoxWlanAuthentication").Text);
                     Assert.Equal("3 - TKIP", tb.Get<ComboBox>("comboBoxWlanEncryption").Text);
                     Assert.Empty(tb.Messages);
