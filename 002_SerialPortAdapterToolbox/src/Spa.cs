@@ -69,7 +69,6 @@ namespace Serial_Port_Adapter_Toolbox
         }
         public void Write(Stream stream, string command)
         {
-            int nChars = utf8.GetByteCount(command);
             // Line endings are mapped to the configured CR and LF only when they differ from the
             // defaults, so the text is unchanged in the usual case.
             if (this.CR != '\r' || this.LF != '\n')
@@ -77,6 +76,7 @@ namespace Serial_Port_Adapter_Toolbox
                 command = command.Replace('\n', this.LF);
                 command = command.Replace('\r', this.CR);
             }
+            int nChars = utf8.GetByteCount(command);
             // When the target is a file, the command is written as a trimmed text line and no
             // reply is awaited.
             FileStream fileStream = stream as FileStream;
@@ -91,7 +91,7 @@ namespace Serial_Port_Adapter_Toolbox
             else
             {
                 StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
-                writer.WriteLine(command.Trim());
+                writer.WriteLine(command.Trim(this.CR, this.LF).Trim());
                 writer.Flush();
             }
         }
@@ -103,7 +103,6 @@ namespace Serial_Port_Adapter_Toolbox
         {
             bool isResponsOk = false;
             bool isResponsOver = false;
-            int nBytesT = utf8.GetByteCount(command);
             respons = null;
 
             if (this.CR != '\r' || this.LF != '\n')
@@ -111,6 +110,7 @@ namespace Serial_Port_Adapter_Toolbox
                 command = command.Replace('\n', this.LF);
                 command = command.Replace('\r', this.CR);
             }
+            int nBytesT = utf8.GetByteCount(command);
             FileStream fileStream = stream as FileStream;
             byte[] buf = new byte[nBytesT];
 
@@ -204,7 +204,7 @@ namespace Serial_Port_Adapter_Toolbox
             else
             {
                StreamWriter writer = new StreamWriter(stream, Encoding.UTF8);
-               writer.WriteLine(command.Trim());
+               writer.WriteLine(command.Trim(this.CR, this.LF).Trim());
                writer.Flush();
                // Writing to a file always counts as success.
                isResponsOk = true;
@@ -235,13 +235,13 @@ namespace Serial_Port_Adapter_Toolbox
             nBytes = 0;
 
             String cmd = String.Format("AT*AMRIE={0}\r", evt);
-            int nCharsTotal = this.utf8.GetByteCount(cmd);
 
             if (this.CR != '\r' || this.LF != '\n')
             {
                 cmd = cmd.Replace('\n', this.LF);
                 cmd = cmd.Replace('\r', this.CR);
             }
+            int nCharsTotal = this.utf8.GetByteCount(cmd);
             FileStream fileStream = stream as FileStream;
             byte[] buf = new byte[nCharsTotal];
 
@@ -301,11 +301,14 @@ namespace Serial_Port_Adapter_Toolbox
                 {
                     OnRead(this, preBuf);
                 }
-                // The size is taken as the three characters just before the final comma, because
-                // the header read stops at the second comma after the colon. For example, a header
-                // ending in ",128," yields "128". A size with any other number of digits will not
-                // parse, and nBytes then stays 0.
-                string evtSizeStr = preBuf.Substring(this.nBytes - 4, 3);
+                if (evtBufIndex < 2)
+                {
+                    throw (new Exception("Timeout"));
+                }
+                // The size is taken as the text between the last two commas, because the header
+                // read stops at the second comma after the colon. For example, a header ending in
+                // ",1024," yields "1024".
+                string evtSizeStr = preBuf.Substring(preBuf.LastIndexOf(',', preBuf.Length - 2) + 1).TrimEnd(',');
                 try
                 {
                     nBytes = int.Parse(evtSizeStr);
@@ -433,14 +436,13 @@ namespace Serial_Port_Adapter_Toolbox
             }
             
 
-            int nCharsTotal = this.utf8.GetByteCount(cmd);
-            byte[] buf = new byte[nCharsTotal];
-
             if (this.CR != '\r' || this.LF != '\n')
             {
                 cmd = cmd.Replace('\n', this.LF);
                 cmd = cmd.Replace('\r', this.CR);
             }
+            int nCharsTotal = this.utf8.GetByteCount(cmd);
+            byte[] buf = new byte[nCharsTotal];
             this.utf8.GetBytes(cmd, 0, cmd.Length, buf, 0);
             
             stream.Write(buf, 0, buf.Length);
@@ -458,16 +460,13 @@ namespace Serial_Port_Adapter_Toolbox
                 try
                 {
                     nBytesT = stream.Read(this.buf, this.nBytes, this.buf.Length - this.nBytes);
-                    nCharsT = this.utf8.GetCharCount(this.buf, this.nBytes, nBytesT);
                 }
                 catch
                 {
                     nBytesT = 0;
-                    nCharsT = 0;
                 }
                 if (nBytesT > 0)
                 {
-                    this.nChars += nCharsT;
                     this.nBytes += nBytesT;
 
                     inqResponsBuffer = this.utf8.GetString(this.buf, 0, this.nBytes);
@@ -476,7 +475,11 @@ namespace Serial_Port_Adapter_Toolbox
                         inqResponsBuffer = inqResponsBuffer.Replace(this.LF, '\n');
                         inqResponsBuffer = inqResponsBuffer.Replace(this.CR, '\r');
                     }
-                    if (OnRead != null)
+                    // The count comes from the whole decoded text, because a character split
+                    // across two reads would be counted once in each.
+                    nCharsT = inqResponsBuffer.Length - this.nChars;
+                    this.nChars = inqResponsBuffer.Length;
+                    if (OnRead != null && nCharsT > 0)
                     {
                         // This passes only the characters added by this read, because nChars -
                         // nCharsT is where the new text starts.
@@ -506,7 +509,7 @@ namespace Serial_Port_Adapter_Toolbox
                 // Sends any text decoded since the last callback before the entries are split.
                 if (OnRead != null)
                 {
-                    inqResponsBuffer = this.utf8.GetString(this.buf, 0, this.nBytes);
+                    inqResponsBuffer = this.utf8.GetString(this.buf, 0, this.nBytes).Replace(this.LF, '\n').Replace(this.CR, '\r');
                     if (inqResponsBuffer.Length > this.nChars)
                     {
                         OnRead(this, (inqResponsBuffer.Substring(nChars, inqResponsBuffer.Length - nChars)));
@@ -556,15 +559,14 @@ namespace Serial_Port_Adapter_Toolbox
             int devNum = 0;
             string[] strs = null;
 
-            int nCharsTotal = this.utf8.GetByteCount(cmd);
-            byte[] buf = new byte[nCharsTotal];
-
             int notResponsCnt = 0;
             if (this.CR != '\r' || this.LF != '\n')
             {
                 cmd = cmd.Replace('\n', this.LF);
                 cmd = cmd.Replace('\r', this.CR);
             }
+            int nCharsTotal = this.utf8.GetByteCount(cmd);
+            byte[] buf = new byte[nCharsTotal];
             this.utf8.GetBytes(cmd, 0, cmd.Length, buf, 0);
             
             stream.Write(buf, 0, buf.Length);
@@ -628,7 +630,8 @@ namespace Serial_Port_Adapter_Toolbox
                             isResponsOver = true;
                         }
                     }
-                    else if (isResponsOk)
+                    // The entries may come in the same read as the OK, so this runs on that read too.
+                    if (isResponsOk && !isResponsOver)
                     {
                         isResponsOk = true;
                         strs = str.Split(strArray, StringSplitOptions.RemoveEmptyEntries);
@@ -695,15 +698,14 @@ namespace Serial_Port_Adapter_Toolbox
             string str = null;
             string cmd = "AT*AGSCAN?\r";
 
-            int nCharsTotal = this.utf8.GetByteCount(cmd);
-            byte[] buf = new byte[nCharsTotal];
-
             int notResponsCnt = 0;
             if (this.CR != '\r' || this.LF != '\n')
             {
                 cmd = cmd.Replace('\n', this.LF);
                 cmd = cmd.Replace('\r', this.CR);
             }
+            int nCharsTotal = this.utf8.GetByteCount(cmd);
+            byte[] buf = new byte[nCharsTotal];
             this.utf8.GetBytes(cmd, 0, cmd.Length, buf, 0);
            
             stream.Write(buf, 0, buf.Length);
@@ -767,7 +769,7 @@ namespace Serial_Port_Adapter_Toolbox
             {
                 if (OnRead != null)
                 {
-                    str = this.utf8.GetString(this.buf, 0, this.nBytes);
+                    str = this.utf8.GetString(this.buf, 0, this.nBytes).Replace(this.LF, '\n').Replace(this.CR, '\r');
                     if (str.Length > this.nChars)
                     {
                         OnRead(this, (str.Substring(nChars, str.Length - nChars)));

@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Serial_Port_Adapter_Toolbox;
 using Stubs;
@@ -276,6 +277,48 @@ namespace Tests.Toolbox
                 Assert.True(spa.Write(serial, "AT*ADDM\r", out reply));
                 Exception timeout = Assert.Throws<Exception>(() => spa.Write(serial, "AT\r", out reply));
                 Assert.Equal("Timeout", timeout.Message);
+            }
+        }
+
+        [Fact]
+        public void SpaI2cEventRead_TakesTheDumpSizeOfAnyWidth()
+        {
+            using (var module = new SpaModule())
+            using (var tb = Connect(module))
+            {
+                tb.Call("consoleDeactivate");
+                byte[] dump = Enumerable.Range(0, 1024).Select(i => (byte)i).ToArray(), evt = new byte[1024];
+                module["AMRIE=2"] = "0,1024," + Encoding.GetEncoding(28591).GetString(dump);
+                string header, trailer;
+                int size;
+
+                Assert.True(tb.Get<Spa>("spa").I2cEventRead(tb.Get<Stream>("serial"), 2, out header, out trailer, out size, ref evt));
+                Assert.Equal(1024, size);
+                Assert.Equal(dump, evt);
+                Assert.Equal("\r\nOK\r\n", trailer);
+            }
+        }
+
+        [Fact]
+        public void SpaWrite_ToAFile_WritesPlainLines_AlsoWithOtherLineEndCharacters()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                var spa = new Spa();
+                spa.setCR("14");
+                spa.setLF("12");
+                string reply;
+                using (var stream = new FileStream(file, FileMode.Create))
+                {
+                    spa.Write(stream, "AT*AGLN=\"A\",1\r");
+                    Assert.True(spa.Write(stream, "AT*AGCM=1,1\r", out reply));
+                }
+                Assert.Equal(new[] { "AT*AGLN=\"A\",1", "AT*AGCM=1,1" }, File.ReadAllLines(file));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Serial_Port_Adapter_Toolbox;
 using Stubs;
@@ -268,6 +269,18 @@ namespace Tests.Toolbox
                     results.SelectedIndex = 0;
                     Assert.Equal("0012F30000B1", tb.Get<TextBox>("textBoxClientBdAddr").Text);
                     Assert.Empty(tb.Messages);
+
+                    // A name whose UTF-8 bytes (as the module keeps a name written to it) come in
+                    // one read each; a discovery whose entries come in the read of its OK.
+                    peer["AGLN"] = Encoding.GetEncoding(28591).GetString(Encoding.UTF8.GetBytes("\"Peer B\u00e9\""));
+                    module.BytePause = 5;
+                    Click(tb, client, "buttonClientInquiryExtended");
+                    Assert.Equal(new[] { "0012F30000B1, 001F00, \"Peer B\u00e9\"" }, results.Items.Cast<string>());
+                    module.BytePause = 0;
+                    module.DiscoveryPause = 0;
+                    Click(tb, client, "buttonDeviceDiscovery");
+                    Assert.Equal(new[] { "0012F30000B1, 001F00, \"Peer B\u00e9\"" }, results.Items.Cast<string>());
+                    Assert.Empty(tb.Messages);
                     tb.Get<Button>("buttonConnect").PerformClick();
                 }
                 using (var tb = Open(module, Product.WLAN_SPA))
@@ -279,6 +292,20 @@ namespace Tests.Toolbox
                     Assert.Equal("TabNet", tb.Get<TextBox>("textBoxWlanSsid").Text);
                     Assert.Equal("2 - WPA/WPA2 PSK", tb.Get<ComboBox>("comboBoxWlanAuthentication").Text);
                     Assert.Equal("3 - TKIP", tb.Get<ComboBox>("comboBoxWlanEncryption").Text);
+                    Assert.Empty(tb.Messages);
+
+                    // Other line-end characters (Serial tab: S3 14, S4 12): the scan's and an
+                    // inquiry's entries, as Spa returns them, are the same.
+                    tb.Get<TextBox>("textBoxLineTermChar").Text = "14";
+                    tb.Get<TextBox>("textBoxRspFormChar").Text = "12";
+                    Click(tb, tb.Get<TabPage>("tabPageSerial"), "Write");
+                    tb.Call("consoleDeactivate");
+                    Spa spa = tb.Get<Spa>("spa");
+                    string[] found = null;
+                    Assert.True(spa.WlanScan(tb.Get<Stream>("serial"), ref found));
+                    Assert.Equal(new[] { "0012F30000B1,1,\"TabNet\",-40,60,2,1", "0012F30000C1,1,\"\",-50,50,0,1" }, found);
+                    Assert.True(spa.Inquiry(tb.Get<Stream>("serial"), true, ref found));
+                    Assert.Equal(new[] { "0012F30000B1,001F00,\"Peer B\u00e9\"" }, found);
                     Assert.Empty(tb.Messages);
                 }
             }
