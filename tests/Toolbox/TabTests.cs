@@ -364,7 +364,7 @@ namespace Tests.Toolbox
                     Spa spa = tb.Get<Spa>("spa");
                     string[] found = null;
                     Assert.True(spa.WlanScan(tb.Get<Stream>("serial"), ref found));
-                    Assert.Equal(new[] { "0012F30000B1,1,\"TabNet\",-40,60,2,1", "0012F30000C1,1,\"\",-50,50,0,1" }, found);
+                    Assert.Equal(new[] { "0012F30000B1,6,\"TabNet\",-40,60,2,1", "0012F30000C1,1,\"\",-50,50,0,1" }, found);
                     Assert.True(spa.Inquiry(tb.Get<Stream>("serial"), true, ref found));
                     Assert.Equal(new[] { "0012F30000B1,001F00,\"Peer B\u00e9\"" }, found);
                     Assert.Empty(tb.Messages);
